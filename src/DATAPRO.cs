@@ -135,8 +135,8 @@ namespace E35
             return str;
         }
         /// <summary>
-        /// Each byte is turned into its decimal text with no separator, so the split on spaces
-        /// yields a single token.
+        /// Each byte is turned into its decimal text followed by a space, then each token into
+        /// one character, so "48 69 21" gives "Hi!".
         /// </summary>
         public string HexStringToASCII(string hexstring)
         {
@@ -144,7 +144,7 @@ namespace E35
             String result = "";
             for (int x = 0; x < arr.Length; x++)
             {
-                result += arr[x].ToString();
+                result += arr[x].ToString() + " ";
             }
             string[] temp = result.Trim().Split(' ');
             char[] ss = new char[temp.Length];
