@@ -17,16 +17,14 @@ namespace E35
                 temp[0] = a;
                 temp[1] = b;
                 c.CopyTo(temp, 2);
-                byte[] d = dateAdd(temp);
-                return d;
+                return dateAdd(temp);
             }
             else
             {
                 byte[] temp = new byte[2];
                 temp[0] = a;
                 temp[1] = b;
-                byte[] d = dateAdd(temp);
-                return d;
+                return dateAdd(temp);
             }
         }
         public byte Get_CheckXor(byte[] data)
@@ -65,11 +63,10 @@ namespace E35
             {
                 result[i + 2] = data[i];
             }
-            byte temp = Get_CheckXor(data);
-            result[result.Length - 1] = temp;
+            result[result.Length - 1] = Get_CheckXor(data);
             // Data longer than 253 bytes makes this length wrap, because the cast to byte keeps
             // only the low 8 bits.
-            result[1] = (byte)((byte)(result.Length - 2));
+            result[1] = (byte)(result.Length - 2);
             return result;
         }
         /// <summary>
