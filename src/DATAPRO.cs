@@ -43,7 +43,6 @@ namespace E35
         public byte Get_CheckSum_XB(byte[] data, int index, int Length)
         {
             byte checkdata = 0x00;
-            int len = data.Length;
             for (int i = index; i < Length + index; i++)
             {
                 checkdata = (byte)(checkdata + data[i]);
@@ -144,20 +143,16 @@ namespace E35
                 result += arr[x].ToString() + " ";
             }
             string[] temp = result.Trim().Split(' ');
-            char[] ss = new char[temp.Length];
-            for (int x = 0; x < ss.Length; x++)
+            char[] chars = new char[temp.Length];
+            for (int x = 0; x < chars.Length; x++)
             {
-                int intValue = Convert.ToInt32(temp[x]);
-                ss[x] = Convert.ToChar(intValue);
+                chars[x] = Convert.ToChar(Convert.ToInt32(temp[x]));
             }
-            String ret = new String(ss);
-            return ret;
+            return new String(chars);
         }
         public String BYTE_TO_ASCLL(byte[] data)
         {
-            string strTemp = Encoding.ASCII.GetString(data);
-            strTemp = strTemp.ToUpper();
-            return strTemp;
+            return Encoding.ASCII.GetString(data).ToUpper();
         }
         /// <summary>
         /// Expects hex pairs separated by single spaces; two spaces in a row make an empty token,
@@ -179,8 +174,7 @@ namespace E35
         /// </summary>
         public byte[] stringtobyte(string str)
         {
-            byte[] byStr = Encoding.Default.GetBytes(str); //默认是系统当前编码
-            return byStr;
+            return Encoding.Default.GetBytes(str); //默认是系统当前编码
         }
     }
 }
